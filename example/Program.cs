@@ -5,7 +5,6 @@ using System.Globalization;
 using UnityEngine;
 using UnityEngine.EventSystems;
 
-CultureInfo.DefaultThreadCurrentCulture = CultureInfo.InvariantCulture;
 Control_angar.currentTrain = "R143";
 Scene scene = new Scene();
 float startY = scene.bob.transform.localPosition.y;
