@@ -33,7 +33,7 @@ namespace UnityEngine
 
     public static class Time
     {
-        // Seconds since the first frame, and the length of the current frame; set by Engine.Frame.
+        // Seconds since the first frame, and the length of the current frame; set by GameObject.Frame.
         public static float time { get; internal set; }
         public static float deltaTime { get; internal set; }
     }
