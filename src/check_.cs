@@ -4,14 +4,14 @@ using UnityEngine.UI;
 public class check_ : MonoBehaviour
 {
     Text mainText;
-    float Time_;
+    float lastStarTime;
 
     // Start is called before the first frame update
     void Start()
     {
         // The label is expected to be the second child of this object.
         mainText = transform.GetChild(1).GetComponent<Text>();
-        Time_ = Time.time;
+        lastStarTime = Time.time;
     }
 
     // Update is called once per frame
@@ -19,9 +19,9 @@ public class check_ : MonoBehaviour
     {
         // Adds one star per second. Reaching exactly seven stars clears the text and restarts the
         // count.
-        if(Time.time - Time_ >= 1)
+        if(Time.time - lastStarTime >= 1)
         {
-            Time_ = Time.time;
+            lastStarTime = Time.time;
             mainText.text = mainText.text + "*";
             if(mainText.text == "*******")
             {
