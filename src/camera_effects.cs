@@ -21,7 +21,7 @@ public class camera_effects : MonoBehaviour
         zeroPosition = transform.localPosition.y;
     }
 
-    void calculateEffectDistanse()
+    void calculateEffectDistance()
     {
         if (!calculated)
         {
@@ -33,7 +33,7 @@ public class camera_effects : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        calculateEffectDistanse();
+        calculateEffectDistance();
         if (transform.localPosition.y <= zeroPosition + effectRange && canUpCamera)
         {
             // Each step is 0.005 * deltaTime * effects_spd; at the default 8 and 60 fps that is
