@@ -24,7 +24,7 @@ public class camera_position : MonoBehaviour
     bool once;
     public int essent;
 
-    float spFloat;
+    float lerpFraction;
 
     public Button setUpButton;
 
@@ -131,35 +131,35 @@ public class camera_position : MonoBehaviour
                 // Shifting by 1 maps slider 1..2 onto 0..1. For example, 1.5 puts the camera
                 // halfway from the start pose to toLeft. Lerp clamps t, so values above 2 stay at
                 // toLeft.
-                spFloat = positionSlider.value - 1;
+                lerpFraction = positionSlider.value - 1;
                 if (Control_angar.currentTrain == "81-717")
                 {
-                    camera717.localPosition = Vector3.Lerp(starterPosition, toLeft, spFloat);
+                    camera717.localPosition = Vector3.Lerp(starterPosition, toLeft, lerpFraction);
                 }
 
                 if (Control_angar.currentTrain == "R143")
                 {
-                    camera_r143.localPosition = Vector3.Lerp(starterPosition, toLeft, spFloat);
+                    camera_r143.localPosition = Vector3.Lerp(starterPosition, toLeft, lerpFraction);
                 }
 
                 if (Control_angar.currentTrain == "81-760")
                 {
-                    camera_760.localPosition = Vector3.Lerp(starterPosition, toLeft, spFloat);
+                    camera_760.localPosition = Vector3.Lerp(starterPosition, toLeft, lerpFraction);
                 }
 
                 if (Control_angar.currentTrain == "81-720")
                 {
-                    camera_720.localPosition = Vector3.Lerp(starterPosition, toLeft, spFloat);
+                    camera_720.localPosition = Vector3.Lerp(starterPosition, toLeft, lerpFraction);
                 }
 
                 if (Control_angar.currentTrain == "81-707")
                 {
-                    camera_707.localPosition = Vector3.Lerp(starterPosition, toLeft, spFloat);
+                    camera_707.localPosition = Vector3.Lerp(starterPosition, toLeft, lerpFraction);
                 }
 
                 if (Control_angar.currentTrain == "81-717.6")
                 {
-                    camera_8p6.localPosition = Vector3.Lerp(starterPosition, toLeft, spFloat);
+                    camera_8p6.localPosition = Vector3.Lerp(starterPosition, toLeft, lerpFraction);
                 }
             }
 
@@ -167,35 +167,35 @@ public class camera_position : MonoBehaviour
             {
                 // A value of 0 puts the camera at toRight and a value of 1 puts it back at the
                 // start pose.
-                spFloat = positionSlider.value;
+                lerpFraction = positionSlider.value;
                 if (Control_angar.currentTrain == "81-717")
                 {
-                    camera717.localPosition = Vector3.Lerp(toRight, starterPosition, spFloat);
+                    camera717.localPosition = Vector3.Lerp(toRight, starterPosition, lerpFraction);
                 }
 
                 if (Control_angar.currentTrain == "R143")
                 {
-                    camera_r143.localPosition = Vector3.Lerp(toRight, starterPosition, spFloat);
+                    camera_r143.localPosition = Vector3.Lerp(toRight, starterPosition, lerpFraction);
                 }
 
                 if (Control_angar.currentTrain == "81-760")
                 {
-                    camera_760.localPosition = Vector3.Lerp(toRight, starterPosition, spFloat);
+                    camera_760.localPosition = Vector3.Lerp(toRight, starterPosition, lerpFraction);
                 }
 
                 if (Control_angar.currentTrain == "81-720")
                 {
-                    camera_720.localPosition = Vector3.Lerp(toRight, starterPosition, spFloat);
+                    camera_720.localPosition = Vector3.Lerp(toRight, starterPosition, lerpFraction);
                 }
 
                 if (Control_angar.currentTrain == "81-707")
                 {
-                    camera_707.localPosition = Vector3.Lerp(toRight, starterPosition, spFloat);
+                    camera_707.localPosition = Vector3.Lerp(toRight, starterPosition, lerpFraction);
                 }
 
                 if (Control_angar.currentTrain == "81-717.6")
                 {
-                    camera_8p6.localPosition = Vector3.Lerp(toRight, starterPosition, spFloat);
+                    camera_8p6.localPosition = Vector3.Lerp(toRight, starterPosition, lerpFraction);
                 }
             }
 
