@@ -17,7 +17,7 @@ public class continue_message : MonoBehaviour
         {
             // standBy counts seconds. For the first 10 s the message eases toward marker2, then
             // toward marker1 until 12 s, when it stops and resets.
-            standBy += 1 * Time.deltaTime;
+            standBy += Time.deltaTime;
 
             if (standBy <= 10)
             {
