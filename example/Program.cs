@@ -1,4 +1,4 @@
-// The start: plays Unity's part. It builds the scene, runs 0.25 s frames for 13 s with the
+// Plays Unity's part. It builds the scene, runs 0.25 s frames for 13 s with the
 // player's clicks and presses at set frames, and prints what each job shows after each frame.
 using System;
 using System.Globalization;

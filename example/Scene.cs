@@ -17,11 +17,11 @@ public class Scene
 
     public Scene()
     {
-        // 1. Camera bob on the cab camera.
+        // Camera bob on the cab camera.
         bob = new GameObject().AddComponent<camera_effects>();
         bob.transform.localPosition = new Vector3(0, 1.6f, 0);
 
-        // 2. Cab camera slider: the slider starts hidden, the button shows its image.
+        // Cab camera slider: the slider starts hidden, the button shows its image.
         GameObject sliderObject = new GameObject();
         slider = sliderObject.AddComponent<Slider>();
         slider.value = 1;
@@ -39,7 +39,7 @@ public class Scene
         cabCamera.camera_707 = new GameObject().transform;
         cabCamera.camera_8p6 = new GameObject().transform;
 
-        // 3. Loading stars: an icon first, then the label as the second child.
+        // Loading stars: an icon first, then the label as the second child.
         GameObject loading = new GameObject();
         new GameObject().transform.SetParent(loading.transform);
         GameObject label = new GameObject();
@@ -48,7 +48,7 @@ public class Scene
         stars = label.AddComponent<Text>();
         loading.AddComponent<check_>();
 
-        // 4. Hold-to-look: the look button, and every train's rotators, off until held.
+        // Hold-to-look: the look button, and every train's rotators, off until held.
         trainSystemsControl systems = new GameObject().AddComponent<trainSystemsControl>();
         systems.cameraButtonClicked = "cabCam";
         lookButton = new GameObject().AddComponent<compl_camera_engine>();
@@ -64,7 +64,7 @@ public class Scene
             }
         }
 
-        // 5. Continue message: it rests at marker1, below the screen, and slides up to marker2.
+        // Continue message: it rests at marker1, below the screen, and slides up to marker2.
         GameObject canvas = new GameObject();
         canvas.AddComponent<RectTransform>();
         canvas.transform.localPosition = new Vector3(400, 300, 0);
