@@ -14,7 +14,7 @@ public class JobTests
     {
         Scene scene = new Scene();
         float start = scene.bob.transform.localPosition.y;
-        float step = 0.005f * 8 / 64;
+        float step = 0.005f * scene.bob.effects_spd / 64;
         // Each cycle's peak; a new cycle starts each time the camera is back at the start.
         List<float> peaks = new List<float> { 0 };
         for (int frame = 0; frame < 800; frame++)
